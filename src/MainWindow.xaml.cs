@@ -30,11 +30,13 @@ namespace FinanceC
         private HelpView frmHelpView = null;
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="MainWindow" /> class.
+        /// Initializes a new instance of the <see cref="MainWindow" /> class. Reaching the bottom
+        /// edge of GridMain shows grdPanelView; leaving the window or the panel hides it again.
         /// </summary>
         public MainWindow()
         {
             InitializeComponent();
+            this.GridMain.MouseBottomEdge += new EventHandler(ucMainGrid_MouseBottomEdge);
         }
 
         /// <summary>
@@ -44,6 +46,23 @@ namespace FinanceC
         /// <param name="e">The <see cref="RoutedEventArgs" /> instance containing the event data.</param>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            this.defaultMenu.AssociateObject = this;
+            this.ucAccountDetail.AssociateObject = this;
+            // The panel starts hidden and appears only on the bottom-edge event.
+            this.grdPanelView.Visibility = System.Windows.Visibility.Hidden;
+            // With no stored user, the first page is Operator so one can be created; otherwise
+            // transactions open directly.
+            OperatorController opCont = new OperatorController();
+            int userCount = opCont.UserCount();
+            if (userCount > 0)
+            {
+                mainContentWindow.Navigate(new TransactionView());
+            }
+            else
+            {
+                mainContentWindow.Navigate(new Operator());
+            }
+
             StartupMethod();
         }
 
@@ -309,6 +328,21 @@ namespace FinanceC
             // The handler is attached only after a successful or skipped login, so no tab other
             // than the first can be built before that.
             this.tabMainControl.SelectionChanged += new SelectionChangedEventHandler(tabMainControl_SelectionChanged);
+        }
+
+        void ucMainGrid_MouseBottomEdge(object sender, EventArgs e)
+        {
+            this.grdPanelView.Visibility = System.Windows.Visibility.Visible;
+        }
+
+        private void Window_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            this.grdPanelView.Visibility = System.Windows.Visibility.Hidden;
+        }
+
+        private void grdPanelView_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            this.grdPanelView.Visibility = System.Windows.Visibility.Hidden;
         }
     }
 }

@@ -1,5 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
+using LandeVel.FinanceC.BL.Controller;
+using LandeVel.FinanceC.BL.Model;
 using LandeVel.FinanceC.Utilities;
 using System.Windows.Controls.DataVisualization.Charting;
 
@@ -27,14 +29,28 @@ namespace FinanceC.View.Charts
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            CategoryController controller = null;
+            try
+            {
+                controller = new CategoryController();
+                series.ItemsSource = controller.SelectWithAmount();
+            }
+            catch (System.Exception ex)
+            {
+                UIUtils.LogMessage("CategoryChart", "UserControl_Loaded", ex);
+            }
+            finally
+            {
+                if (controller != null) controller = null;
+            }
         }
 
         /// <summary>
-        /// The series' DataContext must be a Category, since ShowPopup reads its name.
+        /// The clicked slice's DataContext is its Category, which ShowPopup reads.
         /// </summary>
         private void series_Loaded(object sender, RoutedEventArgs e)
         {
-            ((PieSeries)sender).MouseLeftButtonDown += (s, b) => { ShowPopup((sender as ChartSeries).DataContext as Category); };
+            ((PieSeries)sender).MouseLeftButtonDown += (s, b) => { ShowPopup((b.OriginalSource as FrameworkElement).DataContext as Category); };
         }
 
         /// <summary>
