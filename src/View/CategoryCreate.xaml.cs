@@ -16,7 +16,8 @@ namespace FinanceC.View
     public partial class CategoryCreate : UserControl
     {
         /// <summary>
-        /// The list view refreshed after a save. m_cat holds the last category loaded or saved.
+        /// The list view refreshed after a save. m_cat holds the category loaded for editing, so a
+        /// save updates it, until the form is cleared.
         /// </summary>
         private CategoryView associateObject;
         private Category m_cat = null;
@@ -216,6 +217,7 @@ namespace FinanceC.View
         {
             txtCategoryDescription.TextValue = string.Empty;
             txtCategoryTitle.TextValue = string.Empty;
+            m_cat = null;
             cmbCatIcon.SelectedIndex = -1;
             cmbCatParent.SelectedIndex = -1 ;
             cmbCatType.SelectedIndex = -1;
@@ -228,8 +230,10 @@ namespace FinanceC.View
         /// <returns></returns>
         private Category InitializeCategory(Category cat)
         {
+            // The CatId of a loaded category is kept, so CreateCategory updates it.
             cat = new Category()
             {
+                CatId = (cat == null) ? 0 : cat.CatId,
                 CatDescription = txtCategoryDescription.TextValue,
                 CategoryType = short.Parse(cmbCatType.SelectedIndex.ToString()),
                 CatTitle = txtCategoryTitle.TextValue
