@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using LandeVel.FinanceC.BL.Model;
 
@@ -39,12 +38,15 @@ namespace LandeVel.FinanceC.BL.Controller
         /// </summary>
         public KeyValuePair<string, double>[] SelectIncomeVsExpense()
         {
-            const string totalSql = @"SELECT IFNULL(SUM(Amount), 0) FROM ""Transaction"" WHERE TransType = @p0";
-            return new[]
-            {
-                new KeyValuePair<string, double>("Income", Convert.ToDouble(SqliteConfigDB.Scalar(totalSql, 0))),
-                new KeyValuePair<string, double>("Expense", Convert.ToDouble(SqliteConfigDB.Scalar(totalSql, 1)))
-            };
+            return SqliteConfigDB.Query(
+                @"SELECT IFNULL(SUM(CASE WHEN TransType = 0 THEN Amount END), 0),
+                         IFNULL(SUM(CASE WHEN TransType = 1 THEN Amount END), 0)
+                  FROM ""Transaction""",
+                reader => new[]
+                {
+                    new KeyValuePair<string, double>("Income", reader.GetDouble(0)),
+                    new KeyValuePair<string, double>("Expense", reader.GetDouble(1))
+                })[0];
         }
     }
 }

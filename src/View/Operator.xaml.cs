@@ -25,14 +25,15 @@ namespace FinanceC.View
             OperatorController operController = null;
             try
             {
-                if (txtOperName.TextValue.Trim().Length < 1)
+                string operName = txtOperName.TextValue.Trim();
+                if (operName.Length < 1)
                 {
                     MessageBox.Show("Enter a Name", "FinanceC - Operator", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     return;
                 }
 
                 operController = new OperatorController();
-                if (operController.CreateOperator(txtOperName.TextValue.Trim()))
+                if (operController.CreateOperator(operName))
                 {
                     MessageBox.Show("Operator Created");
                     NavigationService.GetNavigationService(this).Navigate(new TransactionView());

@@ -2,6 +2,8 @@
 // ChartSeries and PieSeries that FinanceC's charts use, written from their callers.
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Media;
 using System.Windows.Shapes;
 
@@ -64,13 +66,15 @@ namespace System.Windows.Controls.DataVisualization.Charting
                 return;
             }
 
-            ArrayList items = new ArrayList();
-            double total = 0;
+            List<object> items = new List<object>();
+            List<double> values = new List<double>();
             foreach (object item in ItemsSource)
             {
                 items.Add(item);
-                total += Convert.ToDouble(ValueOf(item, DependentValuePath));
+                values.Add(Convert.ToDouble(ValueOf(item, DependentValuePath)));
             }
+
+            double total = values.Sum();
 
             double radius = Math.Min(ActualWidth, ActualHeight) / 2;
             if (total <= 0 || radius <= 0)
@@ -82,7 +86,7 @@ namespace System.Windows.Controls.DataVisualization.Charting
             double start = 0;
             for (int i = 0; i < items.Count; i++)
             {
-                double sweep = Convert.ToDouble(ValueOf(items[i], DependentValuePath)) / total * 2 * Math.PI;
+                double sweep = values[i] / total * 2 * Math.PI;
                 Path slice = new Path
                 {
                     Data = Slice(center, radius, start, sweep),
