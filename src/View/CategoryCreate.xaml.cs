@@ -64,14 +64,19 @@ namespace FinanceC.View
                 expandCategoryCreate.IsExpanded = true;
                 controller = new CategoryController();
 
-                // A null result throws on the next line and only gets logged; the icon and parent
-                // combos are not set from the loaded category.
+                // A null result throws on the next line and only gets logged.
                 m_cat = controller.Select(sCatId);
                 txtCategoryTitle.TextValue = m_cat.CatTitle;
                 txtCategoryDescription.TextValue = m_cat.CatDescription;
                 // The type is stored as the combo index: 0 is Income and 1 is Expense, following
                 // the XAML item order.
                 cmbCatType.SelectedIndex = m_cat.CategoryType;
+                // The icon and parent items whose Tag holds the loaded icon path and parent id are
+                // selected; with no match the combo stays as it is.
+                foreach (StackPanel sp in cmbCatIcon.Items)
+                    if (sp.Tag.ToString() == m_cat.CatIcon) cmbCatIcon.SelectedItem = sp;
+                foreach (StackPanel sp in cmbCatParent.Items)
+                    if (sp.Tag.ToString() == m_cat.CatParentId.ToString()) cmbCatParent.SelectedItem = sp;
             }
             catch (Exception ex)
             {
