@@ -54,8 +54,8 @@ namespace FinanceC.View
         }
 
         /// <summary>
-        /// Creates an account, or updates the one that GetBankAccount loaded; a bad amount throws and
-        /// is logged, with nothing saved.
+        /// Creates an account, or updates the one that GetBankAccount loaded; a bad amount throws, is
+        /// logged and shows the failure message, with nothing saved.
         /// </summary>
         private void btnBankAccSave_Click(object sender, RoutedEventArgs e)
         {
@@ -85,6 +85,7 @@ namespace FinanceC.View
             catch (Exception ex)
             {
                 UIUtils.LogMessage("BankAccountCreateForm", "btnBankAccSave_Click", ex);
+                MessageBox.Show("Failed to Save Account");
             }
             finally
             {

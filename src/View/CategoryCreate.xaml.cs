@@ -208,6 +208,7 @@ namespace FinanceC.View
             catch (Exception ex)
             {
                 UIUtils.LogMessage("CategoryCreate", "btnCategorySave_Click", ex);
+                MessageBox.Show("Failed to Create Category");
             }
             finally
             {
@@ -244,8 +245,8 @@ namespace FinanceC.View
                 CatTitle = txtCategoryTitle.TextValue
             };
 
-            // With no icon chosen the index is -1 and this throws, so an icon is effectively
-            // required.
+            // With no icon chosen the index is -1 and this throws, so an icon is required: the
+            // save shows its failure message.
             StackPanel spSelectedIcon = cmbCatIcon.Items[cmbCatIcon.SelectedIndex] as StackPanel;
             if(spSelectedIcon!=null)
             {

@@ -46,7 +46,7 @@ namespace FinanceC.View
             try
             {
                 // Parsing errors in the form, such as a non-numeric amount or no date chosen,
-                // throw here and end up in the log with nothing saved and no message shown.
+                // throw here and end up in the log and the failure message, with nothing saved.
                 transaction = InitializeTransaction(transaction);
                 transactionController = new TransactionController();
 
@@ -66,6 +66,7 @@ namespace FinanceC.View
             catch (Exception ex)
             {
                 UIUtils.LogMessage("TransactionCreate", "SaveTransaction", ex);
+                MessageBox.Show("Failed to Create Transaction");
             }
             finally
             {

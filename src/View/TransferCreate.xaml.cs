@@ -128,7 +128,7 @@ namespace FinanceC.View
 
         /// <summary>
         /// Returns true when there is an error. Checks run in this order: both banks chosen, then
-        /// different banks, then title and amount filled in.
+        /// different banks, then title filled in and amount a number.
         /// </summary>
         private bool ValidateTransfer()
         {
@@ -146,7 +146,8 @@ namespace FinanceC.View
             }
             else
             {
-                if (txtTransTitle.TextValue.Length < 1 || txtTransAmount.TextValue.Length < 1)
+                if (txtTransTitle.TextValue.Length < 1 || txtTransAmount.TextValue.Length < 1
+                    || !double.TryParse(txtTransAmount.TextValue, out double dAmount))
                 {
                     MessageBox.Show("Enter Amount & Title", "FinanceC - Transfer", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     bErrorFlag = true;

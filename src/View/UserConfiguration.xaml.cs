@@ -2,6 +2,7 @@ using FinanceC.Resources.UI.Controls;
 using LandeVel.FinanceC.BL.Controller;
 using LandeVel.FinanceC.BL.Model;
 using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -94,7 +95,8 @@ namespace FinanceC.View
 
                 // An empty or non-digit box makes this throw, which the catch turns into a message
                 // and a return value of 0.
-                iPin = int.Parse(strPin);
+                if (strPin.Length != 9) throw new FormatException();
+                iPin = int.Parse(strPin, NumberStyles.None);
             }
             catch 
             {
