@@ -35,7 +35,7 @@ namespace LandeVel.FinanceC.BL.Controller
         /// <summary>
         /// The operator's id, or 0 when there is no operator.
         /// </summary>
-        public int OperatorPin()
+        public int OperatorId()
         {
             return Convert.ToInt32(SqliteConfigDB.Scalar("SELECT OperId FROM Operator ORDER BY OperId LIMIT 1"));
         }

@@ -6,9 +6,9 @@ namespace LandeVel.FinanceC.BL.Controller
     public class TransactionController
     {
         /// <summary>
-        /// Saves a new transaction (the name is the one TransactionCreate calls).
+        /// Saves a new transaction.
         /// </summary>
-        public bool CreateTranscaction(Transaction transaction)
+        public bool CreateTransaction(Transaction transaction)
         {
             return SqliteConfigDB.Execute(
                 @"INSERT INTO ""Transaction"" (TransDescription, Amount, TransType, DateTime, AccId, CatId)

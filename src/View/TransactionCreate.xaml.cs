@@ -50,7 +50,7 @@ namespace FinanceC.View
                 transaction = InitializeTransaction(transaction);
                 transactionController = new TransactionController();
 
-                if (transactionController.CreateTranscaction(transaction) == true)
+                if (transactionController.CreateTransaction(transaction) == true)
                 {
                     // The view is refreshed and the form cleared only when the controller reports
                     // success.

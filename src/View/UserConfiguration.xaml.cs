@@ -119,7 +119,7 @@ namespace FinanceC.View
 
                 // The result is treated as the operator id; 0 means no operator was found and
                 // nothing is saved.
-                iPassed = operController.OperatorPin();
+                iPassed = operController.OperatorId();
 
                 if (iPassed.Equals(0))
                 {
@@ -165,7 +165,7 @@ namespace FinanceC.View
                 int iOperId;
 
                 // Unlike Save, there is no check for a zero id before RemovePin is called.
-                iOperId = operController.OperatorPin();
+                iOperId = operController.OperatorId();
                 if (operController.RemovePin(iOperId))
                 {
                     MessageBox.Show("Pin Removed.");

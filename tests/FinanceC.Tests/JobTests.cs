@@ -25,7 +25,7 @@ namespace FinanceC.Tests
             Assert.Equal(1, controller.UserCount());
             Assert.Equal("-1", controller.Select());
 
-            int operId = controller.OperatorPin();
+            int operId = controller.OperatorId();
             Assert.True(controller.UpdatePin(operId, 12345678));
             Assert.Equal("12345678", controller.Select());
             Assert.True(controller.Login("012345678"));
@@ -86,7 +86,7 @@ namespace FinanceC.Tests
             {
                 TransDescription = "Salary", Amount = 1200.75, TransType = 0, DateTime = new DateTime(2026, 12, 1), AccId = 3, CatId = 4
             };
-            Assert.True(controller.CreateTranscaction(saved));
+            Assert.True(controller.CreateTransaction(saved));
 
             Transaction listed = Assert.Single(controller.Select());
             Assert.Equal((saved.TransDescription, saved.Amount, saved.TransType, saved.DateTime, saved.AccId, saved.CatId),
@@ -117,9 +117,9 @@ namespace FinanceC.Tests
             categories.CreateCategory(new Category { CatTitle = "Salary", CategoryType = 0 });
             categories.CreateCategory(new Category { CatTitle = "Food", CategoryType = 1 });
             categories.CreateCategory(new Category { CatTitle = "Unused", CategoryType = 1 });
-            transactions.CreateTranscaction(new Transaction { Amount = 1000, TransType = 0, CatId = 1 });
-            transactions.CreateTranscaction(new Transaction { Amount = 30.5, TransType = 1, CatId = 2 });
-            transactions.CreateTranscaction(new Transaction { Amount = 20, TransType = 1, CatId = 2 });
+            transactions.CreateTransaction(new Transaction { Amount = 1000, TransType = 0, CatId = 1 });
+            transactions.CreateTransaction(new Transaction { Amount = 30.5, TransType = 1, CatId = 2 });
+            transactions.CreateTransaction(new Transaction { Amount = 20, TransType = 1, CatId = 2 });
 
             Assert.Equal(new[] { ("Salary", 1000.0), ("Food", 50.5), ("Unused", 0.0) },
                          categories.SelectWithAmount().Select(category => (category.CategoryName, category.Amount)));

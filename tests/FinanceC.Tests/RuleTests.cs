@@ -13,7 +13,7 @@ namespace FinanceC.Tests
         {
             OperatorController controller = new OperatorController();
             Assert.Equal("-1", controller.Select());
-            Assert.Equal(0, controller.OperatorPin());
+            Assert.Equal(0, controller.OperatorId());
             Assert.False(controller.RemovePin(0));
         }
 
@@ -22,7 +22,7 @@ namespace FinanceC.Tests
         {
             OperatorController controller = new OperatorController();
             controller.CreateOperator("Owner");
-            int operId = controller.OperatorPin();
+            int operId = controller.OperatorId();
             Assert.True(controller.UpdatePin(operId, 111111111));
 
             Assert.False(controller.UpdatePin(operId, 0));
