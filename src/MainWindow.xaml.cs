@@ -293,7 +293,7 @@ namespace FinanceC
                 {
                     loginWindow.Close();
                     loginWindow = null;
-                    TrueInvoke();
+                    OpenMainTabs();
                     // The main window is brought back to the front after the modal login dialog
                     // closes.
                     Activate();
@@ -309,7 +309,7 @@ namespace FinanceC
             }
             else
             {
-                TrueInvoke();
+                OpenMainTabs();
             }
 
             operatorInfo = null;
@@ -319,7 +319,7 @@ namespace FinanceC
         /// <summary>
         /// Opens the bank account tab and starts listening for tab changes.
         /// </summary>
-        private void TrueInvoke()
+        private void OpenMainTabs()
         {
             // The first tab is built before SelectedIndex is set and before the handler is
             // attached, because setting SelectedIndex here raises no handled event.

@@ -42,13 +42,13 @@ namespace FinanceC.View
                 this.tblTotal.Text = " | Total Accounts : " + accounts.Length.ToString();
                 // The total balance is the sum of each account's opening amount, for example 100
                 // and 250.5 give 350.5.
-                double d = 0;
+                double totalBalance = 0;
                 foreach (BankAccount account in accounts)
                 {
-                    d += account.OpeningAmount;
+                    totalBalance += account.OpeningAmount;
                 }
 
-                this.tblBalance.Text = " | Total Balance : " + d.ToString();
+                this.tblBalance.Text = " | Total Balance : " + totalBalance.ToString();
                 // The list is bound to the same array that was counted and summed, so the totals
                 // always match the rows shown.
                 this.lstViewBank.ItemsSource = accounts;

@@ -111,17 +111,16 @@ namespace FinanceC.View
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
             OperatorController operController = null;
-            int iPassed;
+            int iOperId;
 
             try
             {
                 operController = new OperatorController();
 
-                // The result is treated as the operator id; 0 means no operator was found and
-                // nothing is saved.
-                iPassed = operController.OperatorId();
+                // 0 means no operator was found, and nothing is saved.
+                iOperId = operController.OperatorId();
 
-                if (iPassed.Equals(0))
+                if (iOperId.Equals(0))
                 {
                     MessageBox.Show("Invalid Pin Number.");
                     return;
@@ -130,7 +129,7 @@ namespace FinanceC.View
                 {
                     // GetPins shows its own message when parsing fails and still hands 0 on to
                     // UpdatePin.
-                    if (operController.UpdatePin(iPassed, GetPins()))
+                    if (operController.UpdatePin(iOperId, GetPins()))
                     {
                         MessageBox.Show("Pin Changed");
                     }
