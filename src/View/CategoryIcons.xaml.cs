@@ -129,7 +129,6 @@ namespace FinanceC.View
         /// </summary>
         private void GetCategoryList()
         {
-            FileInfo fi = null;
             ListViewItem lstItem = new ListViewItem();
             StackPanel lstItemPanel = new StackPanel();
             Image lstItemImage = new Image();
@@ -150,7 +149,7 @@ namespace FinanceC.View
                     lstItemPanel = new StackPanel();
                     // FullName is absolute, so the image loads from the file itself, not relative
                     // to the application.
-                    bimg = new BitmapImage(new Uri(@item.FullName, System.UriKind.RelativeOrAbsolute));
+                    bimg = new BitmapImage(new Uri(item.FullName, System.UriKind.RelativeOrAbsolute));
                     lstItemImage = new Image();
                     lstItemImage.Source = bimg;
                     lstItemImage.Width = 42;
@@ -170,13 +169,6 @@ namespace FinanceC.View
             catch (IOException io)
             {
                 UIUtils.LogMessage("CategoryIcons", "imgCatIconAdd_MouseDown", io);
-            }
-            finally
-            {
-                if (fi != null)
-                {
-                    fi = null;
-                }
             }
         }
     }

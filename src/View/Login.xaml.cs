@@ -75,7 +75,6 @@ namespace FinanceC.View
         private void btnLogin_Click(object sender, RoutedEventArgs e)
         {
             OperatorController opCont = new OperatorController();
-            string pass = opCont.Select();
             // The PIN is the nine box values joined in order 1 to 9; boxes 1 to 3 holding 4, 7 and
             // 2 start it as 472.
             if (opCont.Login(txtPin1.TextValue + txtPin2.TextValue + txtPin3.TextValue + txtPin4.TextValue + txtPin5.TextValue + txtPin6.TextValue + txtPin7.TextValue + txtPin8.TextValue + txtPin9.TextValue))
